@@ -182,7 +182,7 @@ namespace SPHelper
                 Location = new Point(10, 10);
             }
 
-            if (Size.Width < 10 || Size.Height < 10)
+            if (Properties.Settings.Default.WindowSize.Width < 10 || Properties.Settings.Default.WindowSize.Height < 10)
             {
                 Size = new Size(640, 480);
             }
@@ -676,6 +676,10 @@ namespace SPHelper
         private void idleTimer_Tick(object sender, EventArgs e)
         {
             m_asyncFetch.ProcessIdle();
+
+            // A form hidden by a close request during a fetch closes once the fetch has ended.
+            if (!Visible && !m_asyncFetch.IsFetching)
+                Close();
         }
     }
 }
