@@ -66,8 +66,9 @@ static class TdsStandIn
                     break;
             }
         }
-        catch (IOException)
+        catch (Exception)
         {
+            // The client has gone or broke the protocol: its connection ends, the listener goes on.
         }
         finally
         {
