@@ -69,6 +69,23 @@ namespace SPHelper.Tests
             Form.BeginInvoke(new Action(() => Get<ToolStripItem>(menuItem).PerformClick()));
         }
 
+        /// <summary>
+        /// Opens the connect dialog from the given menu item or button and answers it for the
+        /// stand-in's login with the password.
+        /// </summary>
+        public void Connect(string menuItem, string password)
+        {
+            Start(menuItem);
+            DBConnectForm dlg = Dialog<DBConnectForm>();
+            Do(() =>
+            {
+                dlg.serverNameCB.Text = "127.0.0.1";
+                ((TextBox)Private(dlg, "userNameTB")).Text = "sphelper";
+                ((TextBox)Private(dlg, "passwordTB")).Text = password;
+                ((Button)Private(dlg, "okBtn")).PerformClick();
+            });
+        }
+
         public T Get<T>(string name)
         {
             return (T)Private(Form, name);

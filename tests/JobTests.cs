@@ -49,15 +49,7 @@ namespace SPHelper.Tests
         {
             App.ResetSettings();
             app = new App();
-            app.Start("connectToolStripMenuItem");
-            DBConnectForm dlg = app.Dialog<DBConnectForm>();
-            app.Do(() =>
-            {
-                dlg.serverNameCB.Text = "127.0.0.1";
-                ((TextBox)App.Private(dlg, "userNameTB")).Text = "sphelper";
-                ((TextBox)App.Private(dlg, "passwordTB")).Text = "sphelper";
-                ((Button)App.Private(dlg, "okBtn")).PerformClick();
-            });
+            app.Connect("connectToolStripMenuItem", "sphelper");
 
             Assert.Equal(new[] { "Authors", "Books" }, app.Tables());
             Assert.Equal(new[] { "Library", "Shop", "master" }, app.Do(() => new[] {

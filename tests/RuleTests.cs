@@ -60,15 +60,7 @@ namespace SPHelper.Tests
             app = new App();
             app.ShowSchema("Customers");
 
-            app.Start("connectToolstripBtn");
-            DBConnectForm dlg = app.Dialog<DBConnectForm>();
-            app.Do(() =>
-            {
-                dlg.serverNameCB.Text = "127.0.0.1";
-                ((TextBox)App.Private(dlg, "userNameTB")).Text = "sphelper";
-                ((TextBox)App.Private(dlg, "passwordTB")).Text = "wrong";
-                ((Button)App.Private(dlg, "okBtn")).PerformClick();
-            });
+            app.Connect("connectToolstripBtn", "wrong");
             Form box = app.Dialog<Form>(f => f.Text == "Unable to Connect");
             Assert.Contains(box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance),
                 f => f.FieldType == typeof(string) && ((string)f.GetValue(box) ?? "").Contains("password authentication failed"));
