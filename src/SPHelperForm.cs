@@ -380,6 +380,10 @@ namespace SPHelper
                 msg.Append("\r\n");
                 msg.Append("\r\n");
                 msg.Append(x.Message);
+                EnableFetchingConflictControls(true);
+                idleTimer.Enabled = false;
+                mainStatusLabel.Text = "Ready";
+                Cursor = Cursors.Default;
                 MessageBox.Show(this, msg.ToString(), "Failed to fetch tables", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -450,6 +454,8 @@ namespace SPHelper
 
         private void tablePickerLB_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (tablePickerLB.SelectedIndex < 0) return;
+
             // The filter box is synced only when the user changed the selection in the list
             // itself. When the filter box drives the selection, its own text is left alone.
             if (tablePickerLB.Focused)
@@ -486,8 +492,8 @@ namespace SPHelper
         }
 
         /// <summary>
-        /// Runs when the fetch completes. It runs with a null reader, then leaves the list empty,
-        /// and errMsg is not shown. It clears the schema grid because the old selection no longer
+        /// Runs when the fetch completes. It runs with a null reader, then leaves the list empty
+        /// and shows errMsg. It clears the schema grid because the old selection no longer
         /// applies.
         /// </summary>
         private void ReceiveTableList(SqlDataReader rdr, string errMsg)
@@ -505,6 +511,9 @@ namespace SPHelper
             mainStatusLabel.Text = "Ready";
             Cursor = Cursors.Default;
             schemaListView.Items.Clear();
+
+            if (rdr == null)
+                MessageBox.Show(this, errMsg, "Failed to fetch tables", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -547,6 +556,9 @@ namespace SPHelper
             }
             mainStatusLabel.Text = "Ready";
             Cursor = Cursors.Default;
+
+            if (rdr == null)
+                MessageBox.Show(this, errMsg, "Failed to fetch schema", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void tableFilterTB_TextChanged(object sender, EventArgs e)

@@ -72,6 +72,18 @@ namespace SPHelper.Tests
             Assert.Equal(ShopTables, app.Tables());
             Assert.Equal("Shop", Properties.Settings.Default.LastSelectedDB);
             app.Until(() => app.Get<ToolStripStatusLabel>("dbStatusLabel").Text == "DB: Shop", "the status bar");
+
+            // A database name that makes no connection string: the fetch fails to start, and the
+            // form is ready again once the error is shown.
+            app.Form.BeginInvoke(new Action(() =>
+            {
+                app.Get<ComboBox>("dbPickerCB").Items.Add("Sales;2024");
+                app.Get<ComboBox>("dbPickerCB").SelectedItem = "Sales;2024";
+            }));
+            Form box = app.Dialog<Form>(f => f.Text == "Failed to fetch tables");
+            app.Do(() => box.Close());
+            app.Until(() => app.Get<MenuStrip>("mainMenuStrip").Enabled && app.Get<ToolStrip>("mainToolStrip").Enabled
+                && app.Form.Cursor == Cursors.Default && app.Get<ToolStripStatusLabel>("mainStatusLabel").Text == "Ready", "the form to be ready");
         }
 
         [Fact]
