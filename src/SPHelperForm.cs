@@ -381,7 +381,8 @@ namespace SPHelper
                 msg.Append("\r\n");
                 msg.Append(x.Message);
                 EnableFetchingConflictControls(true);
-                idleTimer.Enabled = false;
+                // A schema fetch started before may still be running; the timer stays on for it.
+                idleTimer.Enabled = m_asyncFetch.IsFetching;
                 mainStatusLabel.Text = "Ready";
                 Cursor = Cursors.Default;
                 MessageBox.Show(this, msg.ToString(), "Failed to fetch tables", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -73,10 +73,13 @@ namespace SPHelper.Tests
             Assert.Equal("Shop", Properties.Settings.Default.LastSelectedDB);
             app.Until(() => app.Get<ToolStripStatusLabel>("dbStatusLabel").Text == "DB: Shop", "the status bar");
 
-            // A database name that makes no connection string: the fetch fails to start, and the
-            // form is ready again once the error is shown.
+            // A database name that makes no connection string, chosen while a schema fetch runs:
+            // the table fetch fails to start, the form is ready again once the error is shown, and
+            // the schema fetch still ends, so the program can close.
+            app.Do(() => app.Get<ListBox>("tablePickerLB").SelectedItem = "Orders");
             app.Form.BeginInvoke(new Action(() =>
             {
+                app.Get<ListBox>("tablePickerLB").SelectedItem = "Customers";
                 app.Get<ComboBox>("dbPickerCB").Items.Add("Sales;2024");
                 app.Get<ComboBox>("dbPickerCB").SelectedItem = "Sales;2024";
             }));
