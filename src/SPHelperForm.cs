@@ -493,8 +493,8 @@ namespace SPHelper
         }
 
         /// <summary>
-        /// Runs when the fetch completes. It runs with a null reader, then leaves the list empty
-        /// and shows errMsg. It clears the schema grid because the old selection no longer
+        /// Runs when the fetch completes. When the fetch failed, the reader is null: the list stays
+        /// empty and errMsg is shown. It clears the schema grid because the old selection no longer
         /// applies.
         /// </summary>
         private void ReceiveTableList(SqlDataReader rdr, string errMsg)
@@ -528,20 +528,20 @@ namespace SPHelper
         {
             schemaListView.Items.Clear();
             idleTimer.Enabled = false;
-            Dictionary<string, int> dupHask = new Dictionary<string, int>();
+            Dictionary<string, int> dupHash = new Dictionary<string, int>();
 
             if (rdr != null)
             {
                 while (rdr.Read())
                 {
                     string colName = rdr.GetString(0);
-                    if (dupHask.ContainsKey(colName))
+                    if (dupHash.ContainsKey(colName))
                     {
                         continue;
                     }
                     else
                     {
-                        dupHask[colName] = 1;
+                        dupHash[colName] = 1;
                     }
                     ListViewItem lvi = (!rdr.IsDBNull(5) && rdr.GetBoolean(5))
                         ? new ListViewItem(colName, 0)
