@@ -7,9 +7,10 @@ using Xunit;
 namespace SPHelper.Tests
 {
     /// <summary>
-    /// One test a job, through the main form against the SQL Server stand-in.
+    /// One test for each thing the program does, through the main form against the SQL Server
+    /// stand-in.
     /// </summary>
-    public class JobTests : IDisposable
+    public class FeatureTests : IDisposable
     {
         private static readonly string[] ShopTables = { "Customers", "Order Details", "Orders", "Products" };
         private static readonly string[] ShopViews = { "Customer List", "Order Totals" };
